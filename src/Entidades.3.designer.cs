@@ -239,6 +239,11 @@ namespace PelroRo.Comun
 	}
 	
 	[DataContract]
+	public class Admin : Usuario
+	{
+	}
+
+	[DataContract]
 	public class Socio : Usuario
 	{
 

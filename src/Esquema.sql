@@ -1,0 +1,79 @@
+-- Base de datos PELRORO: las tablas que mapean las entidades de PelroRo.Comun.
+CREATE TABLE dbo.Actores (
+	ActorID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	Nombre NVARCHAR(200) NOT NULL,
+	UrlPersonal NVARCHAR(150) NULL
+);
+
+CREATE TABLE dbo.Peliculas (
+	PeliculaID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	CodBarras NCHAR(13) NOT NULL,
+	Titulo NVARCHAR(200) NOT NULL,
+	Sinopsis NVARCHAR(2000) NOT NULL,
+	Duracion INT NOT NULL,
+	Novedad BIT NOT NULL,
+	Clasificacion SMALLINT NOT NULL,
+	Genero SMALLINT NOT NULL,
+	URLTrailer NVARCHAR(150) NULL,
+	UnidadesVenta INT NOT NULL,
+	UnidadesAlquiler INT NOT NULL,
+	UnidadesVentaAlquiler INT NOT NULL,
+	UnidadesAlquiladas INT NOT NULL
+);
+
+CREATE TABLE dbo.Usuarios (
+	UsuarioID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	NIF NCHAR(9) NOT NULL,
+	Clave NVARCHAR(50) NOT NULL,
+	Rol SMALLINT NOT NULL,
+	Nombre NVARCHAR(50) NULL,
+	Telefono NVARCHAR(50) NULL,
+	Email NVARCHAR(50) NULL,
+	Direccion NVARCHAR(50) NULL,
+	Ciudad NVARCHAR(50) NULL,
+	Provincia NVARCHAR(50) NULL,
+	CodigoPostal DECIMAL(5,0) NULL,
+	Saldo DECIMAL(18,0) NULL
+);
+
+CREATE TABLE dbo.ActoresPeliculas (
+	ActorPeliculaID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	PeliculaID INT NOT NULL REFERENCES dbo.Peliculas (PeliculaID) ON DELETE CASCADE,
+	ActorID INT NOT NULL REFERENCES dbo.Actores (ActorID) ON DELETE CASCADE,
+	Papel NVARCHAR(150) NULL
+);
+
+CREATE TABLE dbo.Alquileres (
+	AlquilerID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	SocioID INT NOT NULL REFERENCES dbo.Usuarios (UsuarioID) ON DELETE CASCADE,
+	PeliculaID INT NOT NULL REFERENCES dbo.Peliculas (PeliculaID) ON DELETE CASCADE,
+	FechaAlquiler DATETIME NOT NULL,
+	FechaRecogida DATETIME NULL
+);
+
+CREATE TABLE dbo.Historico (
+	HistoricoID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	SocioID INT NULL,
+	PeliculaID INT NULL,
+	FechaAlquiler DATETIME NOT NULL,
+	FechaRecogida DATETIME NULL,
+	FechaDevolucion DATETIME NULL,
+	Precio DECIMAL(18,0) NULL,
+	TipoOperacion SMALLINT NOT NULL
+);
+
+CREATE TABLE dbo.Notificaciones (
+	NotificacionID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	PeliculaID INT NOT NULL REFERENCES dbo.Peliculas (PeliculaID) ON DELETE CASCADE,
+	SocioID INT NOT NULL REFERENCES dbo.Usuarios (UsuarioID) ON DELETE CASCADE,
+	TipoNotificacion SMALLINT NOT NULL,
+	FechaAlta DATETIME NOT NULL,
+	Direccion NVARCHAR(100) NOT NULL
+);
+
+CREATE TABLE dbo.Puntuaciones (
+	PuntuacionID INT NOT NULL PRIMARY KEY,
+	SocioID INT NOT NULL REFERENCES dbo.Usuarios (UsuarioID) ON DELETE CASCADE,
+	PeliculaID INT NOT NULL REFERENCES dbo.Peliculas (PeliculaID) ON DELETE CASCADE,
+	Puntuacion DECIMAL(18,0) NOT NULL
+);
