@@ -82,13 +82,13 @@ class Session(TcpClient client, string connectionString)
     {
         var data = reply.ToArray();
         byte id = 1;
-        for (int offset = 0; offset < data.Length || offset == 0; offset += PacketSize - 8)
+        for (int offset = 0; ; offset += PacketSize - 8)
         {
             var length = Math.Min(PacketSize - 8, data.Length - offset);
-            var last = offset + length >= data.Length;
+            var last = offset + length == data.Length;
             stream.Write([type, (byte)(last ? 1 : 0), (byte)((length + 8) >> 8), (byte)(length + 8), 0, 0, id++, 0]);
             stream.Write(data, offset, length);
-            if (last) break;
+            if (last) return;
         }
     }
 
@@ -120,15 +120,22 @@ class Session(TcpClient client, string connectionString)
                 break;
             case 0x0E: // transaction manager
                 var request = BitConverter.ToUInt16(message, BitConverter.ToInt32(message, 0));
-                byte change = request switch { 5 => 8, 7 => 9, _ => 10 };
-                if (request == 5) transaction = db.BeginTransaction();
-                else if (request == 7) transaction!.Commit();
-                else transaction!.Rollback();
-                if (request == 5) transactionId++;
-                else transaction = null;
-                w.Write(new byte[] { 0xE3, 11, 0, change });
-                if (request == 5) { w.Write((byte)8); w.Write(transactionId); w.Write((byte)0); }
-                else { w.Write((byte)0); w.Write((byte)8); w.Write(transactionId); }
+                w.Write(new byte[] { 0xE3, 11, 0 });
+                if (request == 5) // BEGIN
+                {
+                    transaction = db.BeginTransaction();
+                    w.Write(new byte[] { 8, 8 });
+                    w.Write(++transactionId);
+                    w.Write((byte)0);
+                }
+                else // COMMIT (7) or ROLLBACK (8)
+                {
+                    if (request == 7) transaction!.Commit();
+                    else transaction!.Rollback();
+                    transaction = null;
+                    w.Write(new byte[] { (byte)(request == 7 ? 9 : 10), 0, 8 });
+                    w.Write(transactionId);
+                }
                 Done(w, 0xFD, 0, 0, 0);
                 break;
             default:
@@ -179,7 +186,7 @@ class Session(TcpClient client, string connectionString)
         }
         int scale = 0;
         if (type is 0x6A or 0x6C) { scale = m[p + 2]; p += 3; } // DECIMALN, NUMERICN
-        else if (type is 0x26 or 0x68 or 0x6D or 0x6F) p++; // INTN, BITN, FLTN, DATETIMN
+        else if (type is 0x26 or 0x68 or 0x6F) p++; // INTN, BITN, DATETIMN
         else throw new NotSupportedException($"TDS type 0x{type:X2}");
         int size = m[p++];
         p += size;
@@ -189,7 +196,6 @@ class Session(TcpClient client, string connectionString)
         {
             0x26 => size switch { 1 => m[at], 2 => BitConverter.ToInt16(m, at), 4 => BitConverter.ToInt32(m, at), _ => BitConverter.ToInt64(m, at) },
             0x68 => m[at] != 0,
-            0x6D => size == 4 ? BitConverter.ToSingle(m, at) : BitConverter.ToDouble(m, at),
             0x6F => Epoch.AddDays(BitConverter.ToInt32(m, at)).AddMilliseconds((int)(BitConverter.ToUInt32(m, at + 4) / 0.3 + 0.5)),
             _ => new decimal(Part(0), Part(1), Part(2), m[at] == 0, (byte)scale),
         };
@@ -202,7 +208,7 @@ class Session(TcpClient client, string connectionString)
         sql = Regex.Replace(sql, @"INT\s+IDENTITY\s*\(1,\s*1\)\s+NOT\s+NULL\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"CONVERT\((\w+),\s*([^()]*(?:\(\))?)\)", "CAST($2 AS $1)", RegexOptions.IgnoreCase);
-        return Regex.Replace(sql, @"^(\s*SELECT\s+)TOP\s*\((\d+|@\w+)\)(.*)$", "$1$3 LIMIT $2", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        return Regex.Replace(sql, @"^(\s*SELECT\s+)TOP\s*\((\d+)\)(.*)$", "$1$3 LIMIT $2", RegexOptions.IgnoreCase | RegexOptions.Singleline);
     }
 
     void Execute(BinaryWriter w, string sql, List<(string, object?)> parameters, bool rpc)
@@ -250,9 +256,9 @@ class Session(TcpClient client, string connectionString)
                 Done(w, done, (ushort)(more | 0x10), 0xC1, rows.Count);
             }
         }
-        catch (Exception e) when (e is SqliteException or FormatException or InvalidOperationException)
+        catch (SqliteException e)
         {
-            var clash = e is SqliteException { SqliteExtendedErrorCode: 1555 or 2067 };
+            var clash = e.SqliteExtendedErrorCode is 1555 or 2067;
             var text = Encoding.Unicode.GetBytes(e.Message);
             w.Write((byte)0xAA);
             w.Write((ushort)(4 + 1 + 1 + 2 + text.Length + 1 + 1 + 4));
@@ -284,7 +290,6 @@ class Session(TcpClient client, string connectionString)
                 _ when type.Contains("INT") => 'I',
                 _ when type.StartsWith("DATE") => 'D',
                 "DECIMAL" or "NUMERIC" => 'M',
-                "REAL" or "FLOAT" => 'F',
                 _ => 'I',
             };
             w.Write(0);
@@ -296,7 +301,6 @@ class Session(TcpClient client, string connectionString)
                 case 'H': w.Write(new byte[] { 0x26, 2 }); break;
                 case 'I': w.Write(new byte[] { 0x26, 4 }); break;
                 case 'D': w.Write(new byte[] { 0x6F, 8 }); break;
-                case 'F': w.Write(new byte[] { 0x6D, 8 }); break;
                 case 'M':
                     scales[c] = rows.Select(r => r[c] == null ? (byte)0 : ToDecimal(r[c]!).Scale).DefaultIfEmpty().Max();
                     w.Write(new byte[] { 0x6A, 17, 38, scales[c] });
@@ -328,7 +332,6 @@ class Session(TcpClient client, string connectionString)
                     case 'B': w.Write((byte)1); w.Write((byte)(Convert.ToInt64(value) != 0 ? 1 : 0)); break;
                     case 'H': w.Write((byte)2); w.Write(Convert.ToInt16(value)); break;
                     case 'I': w.Write((byte)4); w.Write(Convert.ToInt32(value)); break;
-                    case 'F': w.Write((byte)8); w.Write(Convert.ToDouble(value)); break;
                     case 'D':
                         var date = DateTime.ParseExact((string)value, DateFormat, CultureInfo.InvariantCulture);
                         w.Write((byte)8);
