@@ -83,7 +83,6 @@ namespace PelroRo.Comun
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Clave", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
-        [DataMember(Order = 3)]
 		public string Clave
 		{
 			get

@@ -323,6 +323,14 @@ namespace PelroRo.Comun
 				{
 					this.SendPropertyChanging();
 					this._Actor.Entity = value;
+					if ((value != null))
+					{
+						this._ActorID = value.ActorID;
+					}
+					else
+					{
+						this._ActorID = default(int);
+					}
 					this.SendPropertyChanged("Actor");
 				}
 			}

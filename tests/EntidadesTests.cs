@@ -41,8 +41,8 @@ namespace PelroRo.Comun.Tests
 			leida.Alquileres.Add(new Alquiler());
 			Assert.Same(leida, leida.Alquileres.Single().Pelicula);
 
-			var socio = IdaYVuelta(new Socio { UsuarioID = 4, NIF = "12345678Z", Rol = 2, Nombre = "Ana", Saldo = 150 });
-			Assert.Equal(new object[] { 4, "12345678Z", (short)2, "Ana", 150m }, new object[] { socio.UsuarioID, socio.NIF, socio.Rol, socio.Nombre, socio.Saldo });
+			var socio = IdaYVuelta(new Socio { UsuarioID = 4, NIF = "12345678Z", Clave = "clave", Rol = 2, Nombre = "Ana", Saldo = 150 });
+			Assert.Equal(new object[] { 4, "12345678Z", null, (short)2, "Ana", 150m }, new object[] { socio.UsuarioID, socio.NIF, socio.Clave, socio.Rol, socio.Nombre, socio.Saldo });
 			socio.Puntuaciones.Add(new Puntuacion());
 			Assert.Equal(4, socio.Puntuaciones.Single().SocioID);
 		}
