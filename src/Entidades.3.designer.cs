@@ -29,13 +29,9 @@ namespace PelroRo.Comun
 		
 		#region Association definitions
 		private EntitySet<Alquiler> _Alquileres;
-		#endregion
 
-        #region Association definitions
         private EntitySet<Notificacion> _Notificaciones;
-        #endregion
 
-        #region Association definitions
         private EntitySet<Puntuacion> _Puntuaciones;
         #endregion
 		
