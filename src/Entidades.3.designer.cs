@@ -7,7 +7,6 @@ namespace PelroRo.Comun
 	using System.ComponentModel;
 	using System.Runtime.Serialization;
 	using System;
-	using PelroRo.Comun;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Usuarios")]
 	[InheritanceMapping(Code="0", Type=typeof(Usuario), IsDefault=true)]
